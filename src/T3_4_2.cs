@@ -29,6 +29,7 @@ public class T3_4_2 : MonoBehaviour
 
 	void Start()
 	{
+		testNum = menu.testNum;
 		// The color tags only render if rich text is enabled on this Text component.
 		note.text = "註：<color=#FF0000>紅色</color>範圍為活動範圍極限： <color=#00FF00>綠色</color>範圍為肢體正中位置";
 	}
@@ -52,7 +53,6 @@ public class T3_4_2 : MonoBehaviour
 		GUI.matrix = Matrix4x4.Scale(scale);
 		GUI.skin = skin;
 
-		// testNum is not assigned in this class, so it stays 0 and none of these titles match.
 		if (!isMenu)
 		{
 

@@ -408,6 +408,7 @@ public class T3_7_1 : MonoBehaviour {
 	}
 
 	void Start () {
+		testNum = menu.testNum;
 		// Rich-text color tags in a Unity UI Text: red marks the range limit, green the neutral
 		// position.
 		note.text = "註：<color=#FF0000>紅色</color>範圍為活動範圍極限"+
@@ -429,7 +430,6 @@ public class T3_7_1 : MonoBehaviour {
 		GUI.matrix = Matrix4x4.Scale(scale);
 		GUI.skin = skin;
 		if(!isMenu){
-			// testNum is never assigned here, so it stays 0 and none of these titles are drawn.
 			if (testNum == 1) {//上方標題題目
 				GUI.Box (new Rect (70, 85, 787, 62), "", "title_1");
 			} else if (testNum == 2) {
