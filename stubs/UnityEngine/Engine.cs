@@ -90,7 +90,7 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
-            Engine.Step(new Coroutine { owner = this, routine = routine });
+            Engine.Step(new Coroutine { routine = routine });
             return null;
         }
 
@@ -99,7 +99,6 @@ namespace UnityEngine
 
     public class Coroutine
     {
-        internal MonoBehaviour owner;
         internal IEnumerator routine;
         internal bool endOfFrame;
         internal int frame;

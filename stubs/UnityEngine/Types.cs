@@ -26,10 +26,10 @@ namespace UnityEngine
         public override string ToString() { return $"({x}, {y}, {width}, {height})"; }
     }
 
+    /// <summary>Only carried: hit tests use the scripts' own layout units.</summary>
     public struct Matrix4x4
     {
-        public Vector3 scale;
-        public static Matrix4x4 Scale(Vector3 v) { return new Matrix4x4 { scale = v }; }
+        public static Matrix4x4 Scale(Vector3 v) { return new Matrix4x4(); }
     }
 
     public enum RuntimePlatform { WindowsEditor, WindowsPlayer, Android }
