@@ -102,8 +102,7 @@ public class JobTests
         string report = s.Screen();
         Assert.Contains("Box (775, 607, 0, 0) Stxt \"22\"", report);
         Assert.Contains(" confence[5] ", report);
-        s.Do(Next, "wait 1");
-        XElement row = Assert.Single(s.Rows("KIM_LHC_Store.xml"));
+        XElement row = s.Save("KIM_LHC_Store.xml");
         Assert.Equal("22", row.Attribute("風險值").Value);
         Assert.Equal("搬運", row.Attribute("暴露時間方式判定").Value);
         Assert.Equal("女性", row.Attribute("荷重方式判定").Value);
@@ -136,8 +135,7 @@ public class JobTests
         Assert.Contains("Box (258, 607, 0, 0) StxtR \"33\"", report);
         Assert.Contains("Box (409, 607, 0, 0) Stxt \"21\"", report);
         Assert.Contains(" confence[11] ", report);
-        s.Do(Next, "wait 1");
-        XElement row = Assert.Single(s.Rows("KIM_MHO_Line.xml"));
+        XElement row = s.Save("KIM_MHO_Line.xml");
         Assert.Equal("110", row.Attribute("風險值").Value);
         Assert.Equal("2.5", row.Attribute("暴露時間量級").Value);
         Assert.Equal("33", row.Attribute("施力方式量級").Value);

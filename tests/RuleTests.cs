@@ -30,8 +30,7 @@ public class RuleTests
         s.Pages(JobTests.PushPullAnswers);
         string report = s.Screen();
         Assert.All(new[] { "未填寫部門", "未填寫站別", "未填寫姓名", "未填寫" }, text => Assert.Contains(" note \"" + text + "\"", report));
-        s.Do(Next, "wait 1");
-        XElement row = Assert.Single(s.Rows("KIM_PP_未填寫部門.xml"));
+        XElement row = s.Save("KIM_PP_未填寫部門.xml");
         Assert.Equal(("未填寫部門", "未填寫站別", "未填寫姓名", "未填寫", "未填寫"), (row.Attribute("部門").Value, row.Attribute("站別").Value,
             row.Attribute("受測者姓名").Value, row.Attribute("填表者姓名").Value, row.Attribute("簡述工作內容").Value));
     }
@@ -83,11 +82,9 @@ public class RuleTests
         Assert.DoesNotContain(" nTable_1 ", table);
         // Sliding cell 31 (4), T1_4 cell 4 (4), T1_5 drop-down 7, T1_6 drop-down 5.
         s.Pages("click 1000 660", "click 1100 750", "click 1300 600; click 1300 740", "click 1300 600; click 1300 650");
-        s.Do(Next, "wait 1");
-        XElement row = Assert.Single(s.Rows("KIM_PP_Pack.xml"));
+        XElement row = s.Save("KIM_PP_Pack.xml");
         Assert.Equal(("滑動", "4", "7", "5", "80"), (row.Attribute("荷重方式判定").Value, row.Attribute("荷重量級").Value,
             row.Attribute("身體姿勢量級").Value, row.Attribute("工作狀況量級").Value, row.Attribute("風險值").Value));
-
     }
 
     [Fact]

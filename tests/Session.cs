@@ -40,6 +40,13 @@ sealed class Session
     /// <summary>The rows of a data file.</summary>
     public List<XElement> Rows(string name) => XDocument.Load(DataFile(name)).Root.Element("data").Elements("data").ToList();
 
+    /// <summary>Presses the report's save button, waits out the animation, and returns the file's one row.</summary>
+    public XElement Save(string name)
+    {
+        Do(Next, "wait 1");
+        return Assert.Single(Rows(name));
+    }
+
     /// <summary>From the start screen to the data-entry form of test 1, 2 or 3.</summary>
     public void OpenForm(int test) => Do("click 800 600", "click " + new[] { 600, 200, 1100 }[test - 1] + " 600");
 

@@ -8,8 +8,6 @@ namespace UnityEngine
     {
         public string name;
 
-        public GUIStyle() { }
-
         public GUIStyle(string name) { this.name = name; }
 
         /// <summary>A style of that name.</summary>
