@@ -63,6 +63,7 @@ public class Screenshot : MonoBehaviour
 
         //圖片為png
         byte[] bytes = texture.EncodeToPNG();
+        Destroy(texture);
 
         //切換運行行為
         switch (Application.platform)

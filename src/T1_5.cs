@@ -189,14 +189,14 @@ public class T1_5 : MonoBehaviour
                 OnCheck();
             }
 
-            // The first press picks 6 and opens the list. A press while the list is open closes it
-            // and marks the answer, keeping the current cheseNum.
+            // The first press picks the value shown and opens the list. A press while the list is
+            // open closes it and marks the answer, keeping the current cheseNum.
             if (GUI.Button(new Rect(1230, 586, 165, 46), "  " + dropScore, tTable[5]))
             {
                 if (!isDrop)
                 {
                     cheseNum = 6;
-                    riskScore = 6;
+                    riskScore = dropScore;
                     OnCheck();
                 }
                 else

@@ -178,7 +178,7 @@ public class T1_6 : MonoBehaviour
                 if (!isDrop)
                 {
                     cheseNum = 6;
-                    riskScore = 6;
+                    riskScore = dropScore;
                     OnCheck();
                 }
                 else

@@ -159,7 +159,7 @@ public class T2_3 : MonoBehaviour
                 if (!this.isDrop)
                 {
                     cheseNum = 6;
-                    riskScore = 6;
+                    riskScore = dropScore;
                     OnCheck();
                 }
                 else

@@ -501,9 +501,8 @@ public class T3_2 : MonoBehaviour
 				SceneManager.LoadScene("T3_1");
 			}
 			if (GUI.Button (new Rect (1300, 947, 102, 102), "" , "nextBtn")) {
-				// cheseNum holds the number of the last cell clicked, not a count of ticked cells.
-				// It is 0 only until the first click after Start.
-				if(cheseNum == 0){
+				// Moving on needs at least one ticked cell; cheseNum holds only the last cell clicked.
+				if(System.Array.IndexOf(isChese, true) < 0){
 					isWarring = true;
 				}
 				else{

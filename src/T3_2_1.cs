@@ -595,10 +595,8 @@ public class T3_2_1 : MonoBehaviour
             }
             if (GUI.Button(new Rect(1300, 947, 102, 102), "", (GUIStyle)"nextBtn"))
             {
-                // cheseNum is reset to 0 in Start and only changes when a cell is pressed. The
-                // check therefore passes once any cell has been pressed on this visit, even if
-                // that cell was later unticked and nothing is selected.
-                if (cheseNum == 0)
+                // Moving on needs at least one ticked cell; cheseNum holds only the last cell pressed.
+                if (System.Array.IndexOf(isChese, true) < 0)
                 {
                     isWarring = true;
                 }

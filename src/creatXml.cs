@@ -82,10 +82,28 @@ public class creatXml : MonoBehaviour {
 			// Hides the print button, so the report is written once per load of this scene.
 			exportBoo=true;
 			print("save");
+			// Writes the chosen test's row; creatXml holds no per-hand force fields, so SaveMHO
+			// gets null for them.
+			switch (menu.testNum) {
+			case 1:
 			SaveXML.SavePP (department,stage,name,inputNamer,work,
 			                timeType_1,timeLv_1,weightType_1,weightLv_1,speedType,speedLv,bodyLv_1,workStatus_1,
 			                risk,dayPut,secTime,
 			                Application.dataPath+"/KIMPP_"+department+".xml");//工部門
+				break;
+			case 2:
+				SaveXML.SaveLHC (department,stage,name,inputNamer,work,
+				                timeType_2,timeLv_2,weightType_2,weightLv_2,bodyLv_2,workStatus_2,
+				                risk,dayPut,secTime,
+				                Application.dataPath+"/KIMLHC_"+department+".xml");
+				break;
+			case 3:
+				SaveXML.SaveMHO (department,stage,name,inputNamer,work,
+				                timeLv_3,null,null,null,null,powerType,powerLv,gripLv,armLv,coordLv,workStatus_3,bodyLv_3,
+				                risk,dayPut,secTime,
+				                Application.dataPath+"/KIMMHO_"+department+".xml");
+				break;
+			}
 			printBoo=false;
 		}
 	}

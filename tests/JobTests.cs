@@ -96,18 +96,25 @@ public class JobTests
         Session s = new Session();
         s.OpenForm(2);
         s.Enter("Store", "B", "Lin", "Chen", "lifting");
-        // T2_1 column 3 row 2 (2), T2_2 right row 3 (4), T2_3 drop-down kept at 6, T2_4 row 2 (1).
-        s.Pages("click 1240 560", "click 1100 650", "click 1300 700; click 1300 700", "click 1100 550");
+        // T2_1 column 3 row 2 (2), T2_2 right row 3 (4), T2_3 drop-down 7, then answer 1 and the button showing 7
+        // pressed twice (7), T2_4 row 2 (1).
+        s.Pages("click 1240 560", "click 1100 650", "click 1300 700; click 1300 830; click 1100 400; click 1300 700; click 1300 700", "click 1100 550");
         Assert.Equal("ReportPage", s.Scene);
         string report = s.Screen();
-        Assert.Contains("Box (775, 607, 0, 0) Stxt \"22\"", report);
+        Assert.Contains("Box (775, 607, 0, 0) Stxt \"24\"", report);
         Assert.Contains(" confence[5] ", report);
         XElement row = s.Save("KIM_LHC_Store.xml");
-        Assert.Equal("22", row.Attribute("風險值").Value);
+        Assert.Equal("24", row.Attribute("風險值").Value);
         Assert.Equal("搬運", row.Attribute("暴露時間方式判定").Value);
         Assert.Equal("女性", row.Attribute("荷重方式判定").Value);
-        Assert.Equal("6", row.Attribute("身體姿勢量級").Value);
+        Assert.Equal("7", row.Attribute("身體姿勢量級").Value);
         Assert.Equal("1", row.Attribute("工作狀況量級").Value);
+
+        // creatXml, which no scene places, appends the same row for the chosen test.
+        UnityEngine.GameObject.Find("InputName").SetActive(false);
+        new UnityEngine.GameObject("creatXml").AddComponent<creatXml>();
+        s.Do(Next);
+        Assert.Equal(row.ToString(), s.Rows("KIM_LHC_Store.xml")[1].ToString());
     }
 
     [Fact]
@@ -166,6 +173,11 @@ public class JobTests
         SaveXML.SaveMHO("Line", "B", "Wu", "Chen", "sorting", "2", "held", "3", "moved", "4", "moved", "4", "1", "2", "1", "1", "0", "30", "2026/12/14", "AM", null);
         XElement row = Assert.Single(s.Rows("KIM_MHO_Line.xml"));
         Assert.Equal(("held", "moved", "30"), (row.Attribute("左手施力方式").Value, row.Attribute("施力方式").Value, row.Attribute("風險值").Value));
+        UnityEngine.GameObject.Find("T3_1").SetActive(false);
+        new UnityEngine.GameObject("creatXml").AddComponent<creatXml>();
+        s.Do(Next);
+        XElement added = s.Rows("KIM_MHO_Line.xml")[1];
+        Assert.Equal(("Line", ""), (added.Attribute("部門").Value, added.Attribute("左手施力方式").Value));
 
         File.WriteAllText(s.DataFile("chart_3.xml"), "<address><data /></address>");
         SaveXML.SaveXX("chart", "1.5", "30", 3, null);

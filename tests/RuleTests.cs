@@ -80,8 +80,10 @@ public class RuleTests
         string table = s.Screen();
         Assert.Contains(" nTable_2 ", table);
         Assert.DoesNotContain(" nTable_1 ", table);
-        // Sliding cell 31 (4), T1_4 cell 4 (4), T1_5 drop-down 7, T1_6 drop-down 5.
-        s.Pages("click 1000 660", "click 1100 750", "click 1300 600; click 1300 740", "click 1300 600; click 1300 650");
+        // Sliding cell 31 (4), T1_4 cell 4 (4), T1_5 drop-down 7, then answer 1 and the button showing 7 pressed twice,
+        // T1_6 drop-down 5, then the button showing 5 pressed twice: the shown value is the one scored.
+        s.Pages("click 1000 660", "click 1100 750", "click 1300 600; click 1300 740; click 1000 400; click 1300 600; click 1300 600",
+            "click 1300 600; click 1300 650; click 1300 600; click 1300 600");
         XElement row = s.Save("KIM_PP_Pack.xml");
         Assert.Equal(("滑動", "4", "7", "5", "80"), (row.Attribute("荷重方式判定").Value, row.Attribute("荷重量級").Value,
             row.Attribute("身體姿勢量級").Value, row.Attribute("工作狀況量級").Value, row.Attribute("風險值").Value));

@@ -10,6 +10,9 @@ namespace UnityEngine
     public class Object
     {
         public string name { get; set; }
+
+        /// <summary>Nothing native is held here, so there is nothing to release.</summary>
+        public static void Destroy(Object obj) { }
     }
 
     public class Component : Object
