@@ -56,13 +56,13 @@ public class T1_5 : MonoBehaviour
         scale = new Vector3(Screen.width / baseW, Screen.height / baseH, 1);
         // CanTouch cancels every Invoke on this component on its first run, so this repeats only
         // once, after 0.5 s.
-        this.InvokeRepeating("CanTouch", 0.5f, 0.3f);
+        InvokeRepeating("CanTouch", 0.5f, 0.3f);
     }
 
     private void CanTouch()
     {
         canBeTouch = true;
-        this.CancelInvoke();
+        CancelInvoke();
     }
 
     // Use this for initialization

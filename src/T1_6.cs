@@ -46,13 +46,13 @@ public class T1_6 : MonoBehaviour
         // and 2.
         scale = new Vector3(Screen.width / baseW, Screen.height / baseH, 1);
         // The first CanTouch call cancels the repeat, so this fires once after 0.5 s.
-        this.InvokeRepeating("CanTouch", 0.5f, 0.3f);
+        InvokeRepeating("CanTouch", 0.5f, 0.3f);
     }
 
     private void CanTouch()
     {
         canBeTouch = true;
-        this.CancelInvoke();
+        CancelInvoke();
     }
 
     // Use this for initialization

@@ -41,13 +41,13 @@ public class T2_1 : MonoBehaviour
         canBeTouch = false;
         scale = new Vector3(Screen.width / baseW, Screen.height / baseH, 1);
         // The first CanTouch call cancels this, so it runs once after 0.5 s.
-        this.InvokeRepeating("CanTouch", 0.5f, 0.3f);
+        InvokeRepeating("CanTouch", 0.5f, 0.3f);
     }
 
     private void CanTouch()
     {
         canBeTouch = true;
-        this.CancelInvoke();
+        CancelInvoke();
     }
 
     // Use this for initialization

@@ -41,20 +41,20 @@ public class T2_2 : MonoBehaviour
 
     private void Awake()
     {
-        this.canBeTouch = false;
+        canBeTouch = false;
         // Each axis is scaled separately to the real screen, so on a screen whose aspect differs
         // from 4:3 the layout stretches. For example, on 1920x1080 the scale is (1.333, 1, 1).
-        this.scale = new Vector3(Screen.width / this.baseW, Screen.height / this.baseH, 1f);
+        scale = new Vector3(Screen.width / baseW, Screen.height / baseH, 1f);
         // CanTouch cancels every invoke on this behaviour the first time it runs, so the 0.3 s
         // repeat never fires and the flag flips once, after 0.5 s.
-        base.InvokeRepeating("CanTouch", 0.5f, 0.3f);
+        InvokeRepeating("CanTouch", 0.5f, 0.3f);
     }
-    private void CanTouch() { this.canBeTouch = true; base.CancelInvoke(); }
+    private void CanTouch() { canBeTouch = true; CancelInvoke(); }
     // Use this for initialization
     void Start()
     {
-        this.testNum = menu.testNum;
-        this.isWarring = false;
+        testNum = menu.testNum;
+        isWarring = false;
         // Both statics are reset on every entry to the scene, so going back and forward again
         // clears the earlier pick.
         cheseNum = 0;
@@ -76,28 +76,28 @@ public class T2_2 : MonoBehaviour
         {
             // Assigning a string turns it into a style looked up in the current GUI.skin. That
             // only works because OnGUI sets the skin before any button can call this.
-            this.cBtn[i] = "cBtn_1";
-            this.tTable[i] = "null";
+            cBtn[i] = "cBtn_1";
+            tTable[i] = "null";
         }
-        this.cBtn[cheseNum - 1] = "cBtn_0";
+        cBtn[cheseNum - 1] = "cBtn_0";
         // Picks 1 to 5 are the left column and 6 to 10 the right column, and each column has its
         // own highlight style.
         if (cheseNum <= 5)
         {
-            this.tTable[cheseNum - 1] = "T1_0";
+            tTable[cheseNum - 1] = "T1_0";
         }
         else
         {
-            this.tTable[cheseNum - 1] = "T2_0";
+            tTable[cheseNum - 1] = "T2_0";
         }
         // A valid pick clears the warning shown when the user tried to move on without a choice.
-        this.isWarring = false;
+        isWarring = false;
     }
     void OnGUI()
     {
         // The matrix must be set before any GUI call in this pass, or the controls draw at
         // unscaled 1440x1080 positions.
-        GUI.matrix = Matrix4x4.Scale(this.scale);
+        GUI.matrix = Matrix4x4.Scale(scale);
         GUI.skin = skin;
         GUI.Box(new Rect(0, 0, 1440, 1080), "", "BG");
 
@@ -106,16 +106,16 @@ public class T2_2 : MonoBehaviour
         GUI.Box(new Rect(120, 290, 1200, 686), "", nameInfo);
         // While the return-to-menu prompt is up, none of the answer or navigation buttons are
         // drawn, so they cannot be clicked.
-        if (!this.isMenu)
+        if (!isMenu)
         {
             GUI.Label(new Rect(1350, 160, 0, 0), "返回首頁", "btnTxt");
             GUI.Label(new Rect(88, 922, 0, 0), "上一頁", "btnTxt");
             GUI.Label(new Rect(1350, 922, 0, 0), "下一頁", "btnTxt");
-            if (this.isWarring) { GUI.Box(new Rect(224, 936, 992, 107), "", "warringImg"); }
+            if (isWarring) { GUI.Box(new Rect(224, 936, 992, 107), "", "warringImg"); }
 
-            if (this.testNum == 1) { GUI.Box(new Rect(70, 85, 787, 62), "", "title_1"); }
-            else if (this.testNum == 2) { GUI.Box(new Rect(70, 85, 934, 62), "", "title_2"); }
-            else if (this.testNum == 3) { GUI.Box(new Rect(70, 85, 967, 62), "", "title_3"); }
+            if (testNum == 1) { GUI.Box(new Rect(70, 85, 787, 62), "", "title_1"); }
+            else if (testNum == 2) { GUI.Box(new Rect(70, 85, 934, 62), "", "title_2"); }
+            else if (testNum == 3) { GUI.Box(new Rect(70, 85, 967, 62), "", "title_3"); }
 
             // Both columns offer the same scores, 1, 2, 4, 7 and 25. Only cheseNum tells the
             // columns apart, and it drives the highlight.
@@ -204,7 +204,7 @@ public class T2_2 : MonoBehaviour
             {
                 // The next page opens only once an answer is picked. Without one, the warning box
                 // appears instead.
-                if (cheseNum == 0) { this.isWarring = true; }
+                if (cheseNum == 0) { isWarring = true; }
                 else
                 {
                     SceneManager.LoadScene("T2_3");

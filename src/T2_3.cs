@@ -46,16 +46,16 @@ public class T2_3 : MonoBehaviour
 
     private void Awake()
     {
-        this.canBeTouch = false;
-        this.scale = new Vector3(Screen.width / this.baseW, Screen.height / this.baseH, 1f);
-        base.InvokeRepeating("CanTouch", 0.5f, 0.3f);
+        canBeTouch = false;
+        scale = new Vector3(Screen.width / baseW, Screen.height / baseH, 1f);
+        InvokeRepeating("CanTouch", 0.5f, 0.3f);
     }
-    private void CanTouch() { this.canBeTouch = true; base.CancelInvoke(); }
+    private void CanTouch() { canBeTouch = true; CancelInvoke(); }
     // Use this for initialization
     void Start()
     {
-        this.testNum = menu.testNum;
-        this.isWarring = false;
+        testNum = menu.testNum;
+        isWarring = false;
         // Both statics are reset on every entry, so an earlier pick on this page is not kept.
         cheseNum = 0;
         riskScore = 0;
@@ -73,36 +73,36 @@ public class T2_3 : MonoBehaviour
     /// </summary>
     void OnCheck()
     {
-        this.isDrop = false;
+        isDrop = false;
         for (int i = 0; i < 6; i++)
         {
-            this.cBtn[i] = "cBtn_1";
-            this.tTable[i] = "null";
+            cBtn[i] = "cBtn_1";
+            tTable[i] = "null";
         }
         // Slots 4 and 5 are input-style boxes, so their unpicked style differs from the table
         // rows.
-        this.tTable[4] = "IN_null";
-        this.tTable[5] = "IN_null";
+        tTable[4] = "IN_null";
+        tTable[5] = "IN_null";
         if (cheseNum <= 4)
         {
-            this.cBtn[cheseNum - 1] = "cBtn_0";
-            this.tTable[cheseNum - 1] = "T1_0";
+            cBtn[cheseNum - 1] = "cBtn_0";
+            tTable[cheseNum - 1] = "T1_0";
         }
         else if (cheseNum == 5)
         {
-            this.cBtn[4] = "cBtn_0";
-            this.tTable[4] = "IN_true";
+            cBtn[4] = "cBtn_0";
+            tTable[4] = "IN_true";
         }
         else
         {
-            this.tTable[5] = "IN_drop";
-            this.isDrop = true;
+            tTable[5] = "IN_drop";
+            isDrop = true;
         }
-        this.isWarring = false;
+        isWarring = false;
     }
     void OnGUI()
     {
-        GUI.matrix = Matrix4x4.Scale(this.scale);
+        GUI.matrix = Matrix4x4.Scale(scale);
         GUI.skin = skin;
         GUI.Box(new Rect(0, 0, 1440, 1080), "", "BG");
 
@@ -110,16 +110,16 @@ public class T2_3 : MonoBehaviour
 
         GUI.Box(new Rect(224, 240, 992, 589), "", nameInfo);
         GUI.Box(new Rect(224, 835, 992, 107), "", note);
-        if (!this.isMenu)
+        if (!isMenu)
         {
             GUI.Label(new Rect(1350, 160, 0, 0), "返回首頁", "btnTxt");
             GUI.Label(new Rect(88, 922, 0, 0), "上一頁", "btnTxt");
             GUI.Label(new Rect(1350, 922, 0, 0), "下一頁", "btnTxt");
-            if (this.isWarring) { GUI.Box(new Rect(224, 936, 992, 107), "", "warringImg"); }
+            if (isWarring) { GUI.Box(new Rect(224, 936, 992, 107), "", "warringImg"); }
 
-            if (this.testNum == 1) { GUI.Box(new Rect(70, 85, 787, 62), "", "title_1"); }
-            else if (this.testNum == 2) { GUI.Box(new Rect(70, 85, 934, 62), "", "title_2"); }
-            else if (this.testNum == 3) { GUI.Box(new Rect(70, 85, 967, 62), "", "title_3"); }
+            if (testNum == 1) { GUI.Box(new Rect(70, 85, 787, 62), "", "title_1"); }
+            else if (testNum == 2) { GUI.Box(new Rect(70, 85, 934, 62), "", "title_2"); }
+            else if (testNum == 3) { GUI.Box(new Rect(70, 85, 967, 62), "", "title_3"); }
 
             if (GUI.Button(new Rect(970, 310, 244, 127), "1      ", tTable[0]))
             {
@@ -156,7 +156,7 @@ public class T2_3 : MonoBehaviour
             // while the list is open confirms the shown value and closes the list.
             if (GUI.Button(new Rect(1230, 676, 165, 46), "  "+dropScore, tTable[5]))
             {
-                if (!this.isDrop)
+                if (!isDrop)
                 {
                     cheseNum = 6;
                     riskScore = dropScore;
@@ -164,41 +164,41 @@ public class T2_3 : MonoBehaviour
                 }
                 else
                 {
-                    this.cBtn[5] = "cBtn_0";
-                    this.tTable[5] = "IN_true";
-                    this.isDrop = false;
+                    cBtn[5] = "cBtn_0";
+                    tTable[5] = "IN_true";
+                    isDrop = false;
                 }
             }
             // Each choice writes cheseNum, riskScore and dropScore together and sets the slot-5
             // styles in place. It does not call OnCheck, which would reopen the list.
-            if (this.isDrop)
+            if (isDrop)
             {
                 if (GUI.Button(new Rect(1275, 720, 120, 46), "5", dropList))
                 {
                     cheseNum = 5;
                     riskScore = 5;
                     dropScore = 5;
-                    this.cBtn[5] = "cBtn_0";
-                    this.tTable[5] = "IN_true";
-                    this.isDrop = false;
+                    cBtn[5] = "cBtn_0";
+                    tTable[5] = "IN_true";
+                    isDrop = false;
                 }
                 if (GUI.Button(new Rect(1275, 764, 120, 46), "6", dropList))
                 {
                     cheseNum = 6;
                     riskScore = 6;
                     dropScore = 6;
-                    this.cBtn[5] = "cBtn_0";
-                    this.tTable[5] = "IN_true";
-                    this.isDrop = false;
+                    cBtn[5] = "cBtn_0";
+                    tTable[5] = "IN_true";
+                    isDrop = false;
                 }
                 if (GUI.Button(new Rect(1275, 807, 120, 46), "7", dropList))
                 {
                     cheseNum = 7;
                     riskScore = 7;
                     dropScore = 7;
-                    this.cBtn[5] = "cBtn_0";
-                    this.tTable[5] = "IN_true";
-                    this.isDrop = false;
+                    cBtn[5] = "cBtn_0";
+                    tTable[5] = "IN_true";
+                    isDrop = false;
                 }
             }
 
@@ -222,7 +222,7 @@ public class T2_3 : MonoBehaviour
             {
                 // The next page opens only once an answer is picked. While the dropdown is still
                 // open, cheseNum is already 6, so moving on is allowed.
-                if (cheseNum == 0) { this.isWarring = true; }
+                if (cheseNum == 0) { isWarring = true; }
                 else
                 {
                     SceneManager.LoadScene("T2_4");

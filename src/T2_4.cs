@@ -35,16 +35,16 @@ public class T2_4 : MonoBehaviour
 
     private void Awake()
     {
-        this.canBeTouch = false;
-        this.scale = new Vector3(Screen.width / this.baseW, Screen.height / this.baseH, 1f);
-        base.InvokeRepeating("CanTouch", 0.5f, 0.3f);
+        canBeTouch = false;
+        scale = new Vector3(Screen.width / baseW, Screen.height / baseH, 1f);
+        InvokeRepeating("CanTouch", 0.5f, 0.3f);
     }
-    private void CanTouch() { this.canBeTouch = true; base.CancelInvoke(); }
+    private void CanTouch() { canBeTouch = true; CancelInvoke(); }
     // Use this for initialization
     void Start()
     {
-        this.testNum = menu.testNum;
-        this.isWarring = false;
+        testNum = menu.testNum;
+        isWarring = false;
         // Both statics are reset on entry, so returning from the report or from step 3 clears the
         // pick.
         cheseNum = 0;
@@ -65,33 +65,33 @@ public class T2_4 : MonoBehaviour
         // any button can call this.
         for (int i = 0; i < 3; i++)
         {
-            this.cBtn[i] = "cBtn_1";
-            this.tTable[i] = "null";
+            cBtn[i] = "cBtn_1";
+            tTable[i] = "null";
         }
-        this.cBtn[cheseNum - 1] = "cBtn_0";
-        this.tTable[cheseNum - 1] = "T1_0";
-        this.isWarring = false;
+        cBtn[cheseNum - 1] = "cBtn_0";
+        tTable[cheseNum - 1] = "T1_0";
+        isWarring = false;
     }
     void OnGUI()
     {
         // The matrix must be set before any GUI call so that the 1440x1080 layout scales to the
         // screen.
-        GUI.matrix = Matrix4x4.Scale(this.scale);
+        GUI.matrix = Matrix4x4.Scale(scale);
         GUI.skin = skin;
         GUI.Box(new Rect(0, 0, 1440, 1080), "", "BG");
         GUI.Box(new Rect(224, 210, 0, 0), "現在步驟: 4 /4 ", "title_36P");
 
         GUI.Box(new Rect(120, 290, 1200, 445), "", nameInfo);
-        if (!this.isMenu)
+        if (!isMenu)
         {
             GUI.Label(new Rect(1350, 160, 0, 0), "返回首頁", "btnTxt");
             GUI.Label(new Rect(88, 922, 0, 0), "上一頁", "btnTxt");
             GUI.Label(new Rect(1350, 922, 0, 0), "結束測驗", "btnTxt");
-            if (this.isWarring) { GUI.Box(new Rect(224, 936, 992, 107), "", "warringImg"); }
+            if (isWarring) { GUI.Box(new Rect(224, 936, 992, 107), "", "warringImg"); }
 
-            if (this.testNum == 1) { GUI.Box(new Rect(70, 85, 787, 62), "", "title_1"); }
-            else if (this.testNum == 2) { GUI.Box(new Rect(70, 85, 934, 62), "", "title_2"); }
-            else if (this.testNum == 3) { GUI.Box(new Rect(70, 85, 967, 62), "", "title_3"); }
+            if (testNum == 1) { GUI.Box(new Rect(70, 85, 787, 62), "", "title_1"); }
+            else if (testNum == 2) { GUI.Box(new Rect(70, 85, 934, 62), "", "title_2"); }
+            else if (testNum == 3) { GUI.Box(new Rect(70, 85, 967, 62), "", "title_3"); }
 
             // The visible labels and riskScore must match: "0" scores 0, "1" scores 1, and "2"
             // scores 2.
@@ -127,7 +127,7 @@ public class T2_4 : MonoBehaviour
             {
                 // Because riskScore can be 0, the check for an answer uses cheseNum. The report
                 // opens only once an answer is picked.
-                if (cheseNum == 0) { this.isWarring = true; }
+                if (cheseNum == 0) { isWarring = true; }
                 else
                 {
                     SceneManager.LoadScene("ReportPage");
