@@ -45,8 +45,8 @@ public class reportPage : MonoBehaviour {
 	public GUISkin skin;//自訂義按鈕 皮膚
 	public GUIStyle linsence;
 
-	string[] T3_1_Chese = new string[60];
 	string[] T3_2_Chese = new string[60];
+	string[] T3_2_1_Chese = new string[60];
 
 	//輸入值
 	public string department;
@@ -106,8 +106,6 @@ public class reportPage : MonoBehaviour {
 
 	public string bodyLv_3;
 
-	float T3tempLv_1;
-	float T3tempLv_2;
 	float T3tempLv;
 	int cheseNumTemp;//暫存區
 
@@ -189,12 +187,10 @@ public class reportPage : MonoBehaviour {
 			txt[14] = "" + T3_7.riskScore;
 
 			//新增測站
-			T3tempLv_1 = T3_2.riskScore;
-			T3tempLv_2 = T3_2_1.riskScore;
 
 			// On a tie, T3_2_1 wins. The higher of the two force scores is used for the total, and
 			// StxtR marks whichever one was picked.
-			if (T3tempLv_1 > T3tempLv_2) {
+			if (T3_2.riskScore > T3_2_1.riskScore) {
 				T3tempLv = T3_2.riskScore;
 				cheseNumTemp = T3_2.cheseNum;
 
@@ -294,74 +290,6 @@ public class reportPage : MonoBehaviour {
 
 					, powerLv_1
 
-					, T3_1_Chese [0]
-					, T3_1_Chese [1]
-					, T3_1_Chese [2]
-					, T3_1_Chese [3]
-					, T3_1_Chese [4]
-					, T3_1_Chese [5]
-					, T3_1_Chese [6]
-					, T3_1_Chese [7]
-					, T3_1_Chese [8]
-					, T3_1_Chese [9]
-
-					, T3_1_Chese [10]
-					, T3_1_Chese [11]
-					, T3_1_Chese [12]
-					, T3_1_Chese [13]
-					, T3_1_Chese [14]
-					, T3_1_Chese [15]
-					, T3_1_Chese [16]
-					, T3_1_Chese [17]
-					, T3_1_Chese [18]
-					, T3_1_Chese [19]
-
-					, T3_1_Chese [20]
-					, T3_1_Chese [21]
-					, T3_1_Chese [22]
-					, T3_1_Chese [23]
-					, T3_1_Chese [24]
-					, T3_1_Chese [25]
-					, T3_1_Chese [26]
-					, T3_1_Chese [27]
-					, T3_1_Chese [28]
-					, T3_1_Chese [29]
-
-					, T3_1_Chese [30]
-					, T3_1_Chese [31]
-					, T3_1_Chese [32]
-					, T3_1_Chese [33]
-					, T3_1_Chese [34]
-					, T3_1_Chese [35]
-					, T3_1_Chese [36]
-					, T3_1_Chese [37]
-					, T3_1_Chese [38]
-					, T3_1_Chese [39]
-
-					, T3_1_Chese [40]
-					, T3_1_Chese [41]
-					, T3_1_Chese [42]
-					, T3_1_Chese [43]
-					, T3_1_Chese [44]
-					, T3_1_Chese [45]
-					, T3_1_Chese [46]
-					, T3_1_Chese [47]
-					, T3_1_Chese [48]
-					, T3_1_Chese [49]
-
-					, T3_1_Chese [50]
-					, T3_1_Chese [51]
-					, T3_1_Chese [52]
-					, T3_1_Chese [53]
-					, T3_1_Chese [54]
-					, T3_1_Chese [55]
-					, T3_1_Chese [56]
-					, T3_1_Chese [57]
-					, T3_1_Chese [58]
-					, T3_1_Chese [59]
-
-					, powerLv_2
-
 					, T3_2_Chese [0]
 					, T3_2_Chese [1]
 					, T3_2_Chese [2]
@@ -427,6 +355,74 @@ public class reportPage : MonoBehaviour {
 					, T3_2_Chese [57]
 					, T3_2_Chese [58]
 					, T3_2_Chese [59]
+
+					, powerLv_2
+
+					, T3_2_1_Chese [0]
+					, T3_2_1_Chese [1]
+					, T3_2_1_Chese [2]
+					, T3_2_1_Chese [3]
+					, T3_2_1_Chese [4]
+					, T3_2_1_Chese [5]
+					, T3_2_1_Chese [6]
+					, T3_2_1_Chese [7]
+					, T3_2_1_Chese [8]
+					, T3_2_1_Chese [9]
+
+					, T3_2_1_Chese [10]
+					, T3_2_1_Chese [11]
+					, T3_2_1_Chese [12]
+					, T3_2_1_Chese [13]
+					, T3_2_1_Chese [14]
+					, T3_2_1_Chese [15]
+					, T3_2_1_Chese [16]
+					, T3_2_1_Chese [17]
+					, T3_2_1_Chese [18]
+					, T3_2_1_Chese [19]
+
+					, T3_2_1_Chese [20]
+					, T3_2_1_Chese [21]
+					, T3_2_1_Chese [22]
+					, T3_2_1_Chese [23]
+					, T3_2_1_Chese [24]
+					, T3_2_1_Chese [25]
+					, T3_2_1_Chese [26]
+					, T3_2_1_Chese [27]
+					, T3_2_1_Chese [28]
+					, T3_2_1_Chese [29]
+
+					, T3_2_1_Chese [30]
+					, T3_2_1_Chese [31]
+					, T3_2_1_Chese [32]
+					, T3_2_1_Chese [33]
+					, T3_2_1_Chese [34]
+					, T3_2_1_Chese [35]
+					, T3_2_1_Chese [36]
+					, T3_2_1_Chese [37]
+					, T3_2_1_Chese [38]
+					, T3_2_1_Chese [39]
+
+					, T3_2_1_Chese [40]
+					, T3_2_1_Chese [41]
+					, T3_2_1_Chese [42]
+					, T3_2_1_Chese [43]
+					, T3_2_1_Chese [44]
+					, T3_2_1_Chese [45]
+					, T3_2_1_Chese [46]
+					, T3_2_1_Chese [47]
+					, T3_2_1_Chese [48]
+					, T3_2_1_Chese [49]
+
+					, T3_2_1_Chese [50]
+					, T3_2_1_Chese [51]
+					, T3_2_1_Chese [52]
+					, T3_2_1_Chese [53]
+					, T3_2_1_Chese [54]
+					, T3_2_1_Chese [55]
+					, T3_2_1_Chese [56]
+					, T3_2_1_Chese [57]
+					, T3_2_1_Chese [58]
+					, T3_2_1_Chese [59]
 
 					, powerLv
 					, gripLv
@@ -612,15 +608,15 @@ public class reportPage : MonoBehaviour {
 		// isChese arrays must hold at least 60 entries.
 		for (int i = 0; i < 60; i++) {
 			if (T3_2.isChese [i]) {
-				T3_1_Chese [i] = "1";
-			} else {
-				T3_1_Chese [i] = "0";
-			}
-
-			if (T3_2_1.isChese [i]) {
 				T3_2_Chese [i] = "1";
 			} else {
 				T3_2_Chese [i] = "0";
+			}
+
+			if (T3_2_1.isChese [i]) {
+				T3_2_1_Chese [i] = "1";
+			} else {
+				T3_2_1_Chese [i] = "0";
 			}
 		}
 	}
