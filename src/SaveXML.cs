@@ -27,9 +27,6 @@ public class SaveXML : MonoBehaviour
     //檢查檔案檔名
     public static void OnCheck()
     {
-        // OnCheck creates no document of its own; only the path check matters here.
-        XmlDocument i = new XmlDocument();
-
         // The static dept set here is what SavePP, SaveLHC and the MHO savers later use for their
         // file names, so OnCheck or OnCreat must run before them.
         dept = inputName.dept_input;
@@ -139,7 +136,7 @@ public class SaveXML : MonoBehaviour
     }
 
     //SaveXX計算XX圖表crol
-    public static void SaveXX(string name, string xxx, string yyy, int testNumber, string xml)
+    public static void SaveXX(string name, string x, string y, int testNumber, string xml)
     {
         // XmlResolver is null, so external entities or DTDs in the loaded file are not fetched.
         XmlDocument i = new XmlDocument();
@@ -173,8 +170,8 @@ public class SaveXML : MonoBehaviour
         // Each call appends one point, so repeated calls add duplicates rather than replacing
         // earlier points.
         XmlElement data = i.CreateElement("data");
-        data.SetAttribute("X", xxx);
-        data.SetAttribute("Y", yyy);
+        data.SetAttribute("X", x);
+        data.SetAttribute("Y", y);
 
         dataList.AppendChild(data);
 
