@@ -82,20 +82,20 @@ public class T3_2_1 : MonoBehaviour
         // preRiskScore first; index cheseNum - 1 is out of range when cheseNum is 0.
         if (isChese[cheseNum - 1] == false)
         {
-            cBtn[cheseNum - 1] = (GUIStyle)"cBtn_0";
+            cBtn[cheseNum - 1] = "cBtn_0";
             // The table highlight depends on the cell's range: cells 1 to 18 use "T1_0", 19 to 25
             // use "T3_0", and 26 to 60 use "T2_0". The checkbox style is the same for every cell.
             if (cheseNum <= 18)
             {
-                tTable[cheseNum - 1] = (GUIStyle)"T1_0";
+                tTable[cheseNum - 1] = "T1_0";
             }
             else if (cheseNum <= 25 && cheseNum >= 19)
             {
-                tTable[cheseNum - 1] = (GUIStyle)"T3_0";
+                tTable[cheseNum - 1] = "T3_0";
             }
             else if (cheseNum >= 26)
             {
-                tTable[cheseNum - 1] = (GUIStyle)"T2_0";
+                tTable[cheseNum - 1] = "T2_0";
             }
             // The same preRiskScore is added on tick and subtracted on untick, so the score always
             // equals the sum of the ticked cells. Ticking cell 1 (2) and cell 59 (33) gives 35;
@@ -106,8 +106,8 @@ public class T3_2_1 : MonoBehaviour
         }
         else
         {
-            cBtn[cheseNum - 1] = (GUIStyle)"cBtn_1";
-            tTable[cheseNum - 1] = (GUIStyle)"null";
+            cBtn[cheseNum - 1] = "cBtn_1";
+            tTable[cheseNum - 1] = "null";
             riskScore -= preRiskScore;
             isChese[cheseNum - 1] = false;
         }
@@ -121,38 +121,38 @@ public class T3_2_1 : MonoBehaviour
         // screen.
         GUI.matrix = Matrix4x4.Scale(scale);
         GUI.skin = skin;
-        GUI.Box(new Rect(0, 0, 1440, 1080), "", (GUIStyle)"BG");
+        GUI.Box(new Rect(0, 0, 1440, 1080), "", "BG");
 
-        GUI.Box(new Rect(224, 190, 0, 0), "現在步驟: 3 /8  (右手) ", (GUIStyle)"title_36P");
-        GUI.Box(new Rect(700, 195, 0, 0), "可根據工作站動作內容進行選項複選", (GUIStyle)"title_32P_R");
+        GUI.Box(new Rect(224, 190, 0, 0), "現在步驟: 3 /8  (右手) ", "title_36P");
+        GUI.Box(new Rect(700, 195, 0, 0), "可根據工作站動作內容進行選項複選", "title_32P_R");
         GUI.Box(new Rect(224, 240, 992, 688), "", nameInfo);
 
         // While the confirmation overlay is up, none of the grid or navigation buttons are drawn,
         // so they cannot be pressed underneath it.
         if (!isMenu)
         {
-            GUI.Label(new Rect(1350, 160, 0, 0), "返回首頁", (GUIStyle)"btnTxt");
-            GUI.Label(new Rect(88, 922, 0, 0), "上一頁", (GUIStyle)"btnTxt");
-            GUI.Label(new Rect(1350, 922, 0, 0), "下一頁", (GUIStyle)"btnTxt");
+            GUI.Label(new Rect(1350, 160, 0, 0), "返回首頁", "btnTxt");
+            GUI.Label(new Rect(88, 922, 0, 0), "上一頁", "btnTxt");
+            GUI.Label(new Rect(1350, 922, 0, 0), "下一頁", "btnTxt");
 
             // Shown only after next is pressed with no cell pressed. It stays up until a cell is
             // toggled.
             if (isWarring)
             {
-                GUI.Box(new Rect(224, 936, 992, 107), "", (GUIStyle)"warringImg");
+                GUI.Box(new Rect(224, 936, 992, 107), "", "warringImg");
             }
 
             if (testNum == 1)
             {
-                GUI.Box(new Rect(70, 85, 787, 62), "", (GUIStyle)"title_1");
+                GUI.Box(new Rect(70, 85, 787, 62), "", "title_1");
             }
             else if (testNum == 2)
             {
-                GUI.Box(new Rect(70, 85, 934, 62), "", (GUIStyle)"title_2");
+                GUI.Box(new Rect(70, 85, 934, 62), "", "title_2");
             }
             else if (testNum == 3)
             {
-                GUI.Box(new Rect(70, 85, 967, 62), "", (GUIStyle)"title_3");
+                GUI.Box(new Rect(70, 85, 967, 62), "", "title_3");
             }
 
             // Each button sets its cell number and weight, then toggles. The number in the label
@@ -587,13 +587,13 @@ public class T3_2_1 : MonoBehaviour
             GUI.Box(new Rect(1185, 833, 21, 21), "", cBtn[58]);
             GUI.Box(new Rect(1185, 892, 21, 21), "", cBtn[59]);
 
-            if (GUI.Button(new Rect(37, 947, 102, 102), "", (GUIStyle)"backBtn"))
+            if (GUI.Button(new Rect(37, 947, 102, 102), "", "backBtn"))
             {
                 // Going back loads the earlier scene. When this scene loads again, Start wipes the
                 // selection and score.
                 SceneManager.LoadScene("T3_1_1");
             }
-            if (GUI.Button(new Rect(1300, 947, 102, 102), "", (GUIStyle)"nextBtn"))
+            if (GUI.Button(new Rect(1300, 947, 102, 102), "", "nextBtn"))
             {
                 // Moving on needs at least one ticked cell; cheseNum holds only the last cell pressed.
                 if (System.Array.IndexOf(isChese, true) < 0)
@@ -605,7 +605,7 @@ public class T3_2_1 : MonoBehaviour
                     SceneManager.LoadScene("T3_3");
                 }
             }
-            if (GUI.Button(new Rect(1300, 36, 102, 102), "", (GUIStyle)"remenuBtn"))
+            if (GUI.Button(new Rect(1300, 36, 102, 102), "", "remenuBtn"))
             {
                 // Only opens the confirmation overlay. Nothing is reset until "是" loads the main
                 // menu.
@@ -614,16 +614,16 @@ public class T3_2_1 : MonoBehaviour
         }
         else
         {
-            GUI.Box(new Rect(0, 0, 1440, 1080), "", (GUIStyle)"BBG");
-            GUI.Box(new Rect(251, 361, 938, 358), "", (GUIStyle)"warring");
-            GUI.Box(new Rect(720, 480, 0, 0), "是否跳回首頁？", (GUIStyle)"txt_40p");
+            GUI.Box(new Rect(0, 0, 1440, 1080), "", "BBG");
+            GUI.Box(new Rect(251, 361, 938, 358), "", "warring");
+            GUI.Box(new Rect(720, 480, 0, 0), "是否跳回首頁？", "txt_40p");
 
-            if (GUI.Button(new Rect(370, 560, 340, 98), "否", (GUIStyle)"btn_M1"))
+            if (GUI.Button(new Rect(370, 560, 340, 98), "否", "btn_M1"))
             {
                 // Closing the overlay keeps every pick and the score unchanged.
                 isMenu = false;
             }
-            if (GUI.Button(new Rect(730, 560, 340, 98), "是", (GUIStyle)"btn_M2"))
+            if (GUI.Button(new Rect(730, 560, 340, 98), "是", "btn_M2"))
             {
                 // Leaves the static selection and score as they are. The next load of this scene
                 // clears them in Start.
